@@ -50,6 +50,7 @@ public class PauseScript : MonoBehaviour {
 
         if (Input.GetKeyUp(KeyCode.Escape))
         {
+			if (isPaused) UnpauseGame(); else PauseGame();
         }
 	}
 	
@@ -85,6 +86,7 @@ public class PauseScript : MonoBehaviour {
 		isPaused = false; 
 		anim.Play("PauseOut");
 		Time.timeScale = 1;
+		AudioListener.pause = false;
 		
 	}
 	
@@ -126,9 +128,8 @@ public class PauseScript : MonoBehaviour {
         //unpause the audio.
         AudioListener.pause = false;
 
-		// WaitForSeconds counts scaled time, so this delay only elapses while Time.timeScale is
-		// above 0.
-		yield return new WaitForSeconds(.5f);
+		// WaitForSecondsRealtime counts unscaled time, so this delay elapses while paused too.
+		yield return new WaitForSecondsRealtime(.5f);
 
 		Application.LoadLevel(LoadLevel);
 	}
@@ -144,6 +145,7 @@ public class PauseScript : MonoBehaviour {
 	
 	public void Resume() {
 		
+		isPaused = false;
 		anim.Play("PauseOut");
 		Time.timeScale = 1;
 		AudioListener.pause = false;
@@ -187,7 +189,7 @@ public class PauseScript : MonoBehaviour {
 	/// </summary>
 	public void SoundOff() {
 
-		// This is the same global flag that Resume, Restart and Wait clear, so sound comes back on
+		// This is the same global flag that Resume, UnpauseGame, Restart and Wait clear, so sound comes back on
 		// after any of them.
 		AudioListener.pause = true;
 
